@@ -21,9 +21,8 @@ namespace PelvaNia.Properties {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
-                if ((_resourceManager == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelvaNia.Properties.Resources", typeof(Resources).Assembly);
-                    _resourceManager = temp;
+                if (_resourceManager == null) {
+                    _resourceManager = new global::System.Resources.ResourceManager("PelvaNia.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return _resourceManager;
             }
